@@ -1,0 +1,45 @@
+using System;
+
+ namespace AlroTec
+{
+    /// <summary>
+    /// Latitude and Longitude Coordinates are in D.dddddd format
+    /// </summary>
+    public class DMSPosition3DEventArgs : EventArgs
+    {
+        private double m_Latitude;
+        public double Latitude
+        {
+            get
+            {
+                return m_Latitude;
+            }
+        }
+        private double m_Longitude;
+        public double Longitude
+        {
+            get
+            {
+                return m_Longitude;
+            }
+        }
+        private double m_Altitude;
+        public double Altitude
+        {
+            get
+            {
+                return m_Altitude;
+            }
+        }
+        /// <summary>
+        /// There is no hemisphere field, so the sign of latitude and longitude must carry it.
+        /// Values are stored unchecked and cannot change afterwards.
+        /// </summary>
+        public DMSPosition3DEventArgs(double latitude, double longitude, double altitude)
+        {
+            m_Latitude = latitude;
+            m_Longitude = longitude; 
+            m_Altitude = altitude;
+        }
+    }
+}

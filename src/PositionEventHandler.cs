@@ -1,0 +1,7 @@
+namespace AlroTec
+{
+    /// <summary>
+    /// Signature for handlers of position changes; details travel in PositionEventArgs.
+    /// </summary>
+    public delegate void PositionEventHandler(object sender, PositionEventArgs e);
+}
