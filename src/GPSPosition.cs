@@ -699,7 +699,7 @@ namespace AlroTec
             double theta2 = DMSToRadians(latitudeDegree2, latitudeMinute2, latitudeSecond2, latitudeDirection2);
             double lambda2 = DMSToRadians(longitudeDegree2, longitudeMinute2, longitudeSecond2, longitudeDirection2);
             return RadiansToDecimalDegrees(
-                FloatMod(Math.Atan2(Math.Sin(lambda1 - lambda2) * Math.Cos(theta2),
+                FloatMod(Math.Atan2(Math.Sin(lambda2 - lambda1) * Math.Cos(theta2),
                 Math.Cos(theta1) * Math.Sin(theta2) -
                 Math.Sin(theta1) * Math.Cos(theta2) * Math.Cos(lambda2 - lambda1)),
                     2 * System.Math.PI));
@@ -715,7 +715,7 @@ namespace AlroTec
             double theta2 = GPSPosition.DecimalDegreesToRadians(Latitude2);
             double lambda2 = GPSPosition.DecimalDegreesToRadians(Longitude2);
             return RadiansToDecimalDegrees(
-                FloatMod(Math.Atan2(Math.Sin(lambda1 - lambda2) * Math.Cos(theta2),
+                FloatMod(Math.Atan2(Math.Sin(lambda2 - lambda1) * Math.Cos(theta2),
                 Math.Cos(theta1) * Math.Sin(theta2) -
                 Math.Sin(theta1) * Math.Cos(theta2) * Math.Cos(lambda2 - lambda1)),
                     2 * System.Math.PI));

@@ -101,6 +101,17 @@ namespace AlroTec.Tests
         }
 
         [Fact]
+        public void BearingIsTrueDegreesClockwiseFromNorth()
+        {
+            Assert.Equal(90, GPSPosition.Bearing(0, 0, 0, 1), 9);
+            double londonToParis = GPSPosition.Bearing(51.5074, -0.1278, 48.8566, 2.3522);
+            Assert.Equal(148.1, londonToParis, 1);
+            Assert.Equal(londonToParis, GPSPosition.Bearing(51, 30, 26.64, GPSPosition.CardinalPoint.North, 0, 7, 40.08, GPSPosition.CardinalPoint.West,
+                48, 51, 23.76, GPSPosition.CardinalPoint.North, 2, 21, 7.92, GPSPosition.CardinalPoint.East), 6);
+            Assert.Equal(330.0, GPSPosition.Bearing(48.8566, 2.3522, 51.5074, -0.1278), 1);
+        }
+
+        [Fact]
         public void FixGivesItsDefaultsCoordinatesAndDistanceAndBearingToAPoint()
         {
             GPSPosition noFix = new GPSPosition();
