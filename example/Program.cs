@@ -11,4 +11,4 @@ Console.WriteLine($"Latitude -33.8675: {degree} {minute}' {second:F1}\" {directi
 
 // A receiver fills a GPSPosition; a new one holds the no-fix defaults.
 GPSPosition position = new GPSPosition();
-Console.WriteLine($"Time of the fix: {position.GetUTCDateTime():yyyy-MM-dd HH:mm} UTC");
+Console.WriteLine($"Time of the fix: {position.GetUTCDateTime():yyyy-MM-dd HH:mm} UTC, {position.GetLocalDateTime():yyyy-MM-dd HH:mm} local");

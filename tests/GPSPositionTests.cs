@@ -165,5 +165,21 @@ namespace AlroTec.Tests
             position.m_Millisecond = 250;
             Assert.Equal(new DateTime(2026, 4, 30, 12, 0, 0, 250), position.GetUTCDateTime());
         }
+
+        [Fact]
+        public void LocalTimeIsTheSameMomentInTheMachinesZone()
+        {
+            DateTime now = DateTime.UtcNow;
+            GPSPosition position = new GPSPosition();
+            position.m_Year = now.Year;
+            position.m_Month = now.Month;
+            position.m_Day = now.Day;
+            position.m_Hour = now.Hour;
+            position.m_Minute = now.Minute;
+            position.m_Second = now.Second;
+            TimeSpan offset = TimeZoneInfo.Local.GetUtcOffset(now);
+            Assert.NotEqual(TimeSpan.Zero, offset);
+            Assert.Equal(position.GetUTCDateTime() + offset, position.GetLocalDateTime());
+        }
     }
 }
