@@ -592,9 +592,9 @@ namespace AlroTec
             double lambda1 = DMSToRadians(Longitude_Degree1, Longitude_Minute1, Longitude_Second1, Longitude_Direction1);
             double theta2 = DMSToRadians(latitudeDegree2, latitudeMinute2, latitudeSecond2, latitudeDirection2);
             double lambda2 = DMSToRadians(longitudeDegree2, longitudeMinute2, longitudeSecond2, longitudeDirection2);
-            return RadiusEarth * Math.Acos(Math.Cos(Math.PI / 2 - theta1) * Math.Cos(Math.PI / 2 - theta2) + 
+            return RadiusEarth * Math.Acos(Math.Min(1.0, Math.Cos(Math.PI / 2 - theta1) * Math.Cos(Math.PI / 2 - theta2) + 
                 Math.Sin(Math.PI / 2 - theta1) * Math.Sin(Math.PI / 2 - theta2)
-                   * Math.Cos(lambda1 - lambda2));
+                   * Math.Cos(lambda1 - lambda2)));
         }
         /// <summary>
         /// This position is point 1 and the arguments are point 2.
@@ -636,9 +636,9 @@ namespace AlroTec
             double lambda1 = DecimalDegreesToRadians(longitude1);
             double theta2 = DecimalDegreesToRadians(latitude2);
             double lambda2 = DecimalDegreesToRadians(longitude2);
-            return RadiusEarth * Math.Acos(Math.Cos(Math.PI / 2 - theta1) * Math.Cos(Math.PI/2 - theta2) + 
+            return RadiusEarth * Math.Acos(Math.Min(1.0, Math.Cos(Math.PI / 2 - theta1) * Math.Cos(Math.PI/2 - theta2) + 
                 Math.Sin(Math.PI/2 - theta1)* Math.Sin(Math.PI / 2 - theta2)
-                   * Math.Cos(lambda1 - lambda2));
+                   * Math.Cos(lambda1 - lambda2)));
         }
 
         public static double DistanceAsMiles(double latitude1, double longitude1, double latitude2, double longitude2)

@@ -86,6 +86,10 @@ namespace AlroTec.Tests
         {
             Assert.Equal(GPSPosition.RadiusEarth * Math.PI / 180, GPSPosition.DistanceAsKm(0, 0, 0, 1), 6);
             Assert.Equal(GPSPosition.KmToMiles(GPSPosition.RadiusEarth * Math.PI / 180), GPSPosition.DistanceAsMiles(0, 0, 0, 1), 6);
+            // Rounding can put the cosine just above 1 for a point and itself.
+            Assert.Equal(0, GPSPosition.DistanceAsKm(58.0, 10.0, 58.0, 10.0), 6);
+            Assert.Equal(0, GPSPosition.DistanceAsKm(8, 0, 0, GPSPosition.CardinalPoint.North, 0, 0, 0, GPSPosition.CardinalPoint.East,
+                8, 0, 0, GPSPosition.CardinalPoint.North, 0, 0, 0, GPSPosition.CardinalPoint.East), 6);
         }
 
         [Fact]
