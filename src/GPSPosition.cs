@@ -798,12 +798,12 @@ namespace AlroTec
         public double GetLongitudeAsDM()
         {
             // Same rule as GetLatitudeAsDM, with West as the negative side.
-            double longtitude = this.m_Longitude;
+            double longitude = this.m_Longitude;
             if (m_LongitudeDirection == CardinalPoint.West)
             {
-                longtitude = -1 * longtitude;
+                longitude = -1 * longitude;
             }
-            return longtitude;
+            return longitude;
         }
     }
 }

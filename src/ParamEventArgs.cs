@@ -16,9 +16,9 @@ namespace AlroTec
         /// <summary>
         /// Holds a single number stored as given; its meaning depends on the event that raises it.
         /// </summary>
-        public ParamEventArgs(double vvalue)
+        public ParamEventArgs(double value)
         {
-            m_Value = vvalue;
+            m_Value = value;
         }
     }
 }
