@@ -391,8 +391,7 @@ namespace AlroTec
             // in a 30-day month, and that is turned into DateTime.MinValue.
             try
             {
-                DateTime gpsDateTimeUTC = new DateTime(Year, Month,Day, Hour, Minute, Second, Millisecond); 
-                return gpsDateTimeUTC;
+                return new DateTime(Year, Month,Day, Hour, Minute, Second, Millisecond); 
             }
             catch
             {
@@ -410,10 +409,9 @@ namespace AlroTec
             switch (GetTimeZoneInformation(ref tz))
             {
                 case TIME_ZONE_ID_STANDARD:
-                    DateTime localDateTime = this.GetUTCDateTime();
                     // If GetUTCDateTime returned DateTime.MinValue, a negative offset makes
                     // AddMinutes throw ArgumentOutOfRangeException.
-                    return localDateTime.AddMinutes(-tz.standardBias - tz.bias);
+                    return this.GetUTCDateTime().AddMinutes(-tz.standardBias - tz.bias);
                 case TIME_ZONE_ID_DAYLIGHT:
                     return this.GetUTCDateTime().AddMinutes(-tz.daylightBias - tz.bias);
                 default:
